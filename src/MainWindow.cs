@@ -144,6 +144,7 @@ namespace WpfApplication1
                                                                               }
                                                                   },
                                         ChartAreaName = "bbb",
+                                        ItemsSource = Data[Fourth],
                                         ItemMappings =
                                             {
                                                 new ItemMapping("P1", DataPointMember.XValue),
