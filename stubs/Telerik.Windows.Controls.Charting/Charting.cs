@@ -85,8 +85,8 @@ namespace Telerik.Windows.Controls.Charting
     }
 
     /// <summary>
-    /// The range runs from 0 to 1 over the whole axis. Nothing listens to its notifications here,
-    /// so suspending and resuming them changes nothing.
+    /// The range is only kept as set: nothing here reads it or listens to its notifications, so
+    /// suspending and resuming them changes nothing.
     /// </summary>
     public class ZoomScrollSettings
     {
@@ -115,11 +115,11 @@ namespace Telerik.Windows.Controls.Charting
 
         public string DefaultLabelFormat { get; set; }
 
-        public double ActualMinValue { get; private set; }
+        public double ActualMinValue { get; }
 
-        public double ActualMaxValue { get; private set; }
+        public double ActualMaxValue { get; }
 
-        public double ActualStep { get; private set; }
+        public double ActualStep { get; }
 
         public event EventHandler RangeChanged
         {
