@@ -1,7 +1,5 @@
 using System;
 using System.ComponentModel;
-using System.Windows;
-using Telerik.Windows.Controls.Charting;
 
 namespace WpfApplication1
 {
