@@ -336,7 +336,7 @@ namespace WpfApplication1
         /// Raised by the bottom chart's X axis whenever its computed range changes, including after
         /// zoom or new data.
         /// </summary>
-        private void xAxis_RangeChanged(object sender, System.EventArgs e)
+        private void xAxis_RangeChanged(object sender, EventArgs e)
         {
             var axis = sender as AxisX;
             MinValue = axis.ActualMinValue;
